@@ -307,6 +307,14 @@ namespace Visual_CCS
 	    }
 
 
+        /// <summary>
+        /// Keep the addresses the user typed when the dialog is accepted.
+        /// </summary>
+	    private void OK_Click(object sender, EventArgs e)
+	    {
+	        this.UpdateProperties();
+	    }
+
 		/// <summary>
 		/// Paint the form with a nice background gradient.
 		/// </summary>
@@ -550,6 +558,7 @@ namespace Visual_CCS
             this.pkToolTips.SetToolTip(this.OK, "");
             this.pkToolTips.SetToolTipIcon(this.OK, System.Windows.Forms.ToolTipIcon.None);
             this.OK.UseVisualStyleBackColor = true;
+            this.OK.Click += new System.EventHandler(this.OK_Click);
             // 
             // Cancel
             // 

@@ -543,11 +543,11 @@ namespace Visual_CCS
             if (Environment.OSVersion.Platform == PlatformID.Unix)
                 Association.Enabled = false;
             else if (FileAssociations.Usage == AssociationType.None)
-                this.Association.SelectedIndex = 0;
+                this.Association.SelectedIndex = 2;
             else if (FileAssociations.Usage == AssociationType.UseMono)
                 this.Association.SelectedIndex = 1;
             else
-                this.Association.SelectedIndex = 2;
+                this.Association.SelectedIndex = 0;
         }
 
         private void Register_Click(object sender, System.EventArgs e)

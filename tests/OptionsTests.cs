@@ -1,0 +1,67 @@
+using System.Windows.Forms;
+using NUnit.Framework;
+
+namespace Visual_CCS.Tests
+{
+    [TestFixture]
+    public class OptionsTests
+    {
+        [SetUp]
+        public void KnownSettings()
+        {
+            UI.Settings["Setup"] = true;
+            UI.Settings["TextEditorPath"] = "/usr/bin/editor";
+            UI.Settings["ShowToolTips"] = true;
+            UI.Settings.Save();
+        }
+
+        [Test]
+        public void CancelPutsBackWhatTheUserChanged()
+        {
+            UI.Then("OptionsForm", f =>
+            {
+                UI.Get<TextBox>(f, "TextEditorPath").Text = "/opt/other";
+                UI.Get<CheckBox>(f, "checkShowToolTips").Checked = false;
+                Assert.AreEqual("/opt/other", UI.Settings["TextEditorPath"]);
+                Assert.IsFalse(UI.Get<PKToolTip>(f, "ToolTips").Active);
+                UI.Click(f, "Cancel");
+            });
+            new OptionsForm().ShowDialog();
+            UI.Done();
+            Assert.AreEqual("/usr/bin/editor", UI.Settings["TextEditorPath"]);
+            Assert.IsTrue((bool)UI.Settings["ShowToolTips"]);
+        }
+
+        [Test]
+        public void OkKeepsTheEditorAfterARestart()
+        {
+            UI.Then("OptionsForm", f =>
+            {
+                Assert.AreEqual("General Preferences", UI.Get<FarsiLibrary.Win.FATabStrip>(f, "TabStrip").SelectedItem.Title);
+                UI.Get<TextBox>(f, "TextEditorPath").Text = "/opt/kept";
+                UI.Click(f, "OK");
+            });
+            new OptionsForm().ShowDialog();
+            UI.Done();
+            UI.Settings["TextEditorPath"] = "changed in memory";
+            UI.Settings.Reload();
+            Assert.AreEqual("/opt/kept", UI.Settings["TextEditorPath"]);
+        }
+
+        [Test]
+        public void ResetConfigurationBringsSetupBackAtTheNextStart()
+        {
+            UI.Then("OptionsForm", f => UI.Click(f, "ResetButton"));
+            UI.Then("MessageBoxForm", UI.Answer("Yes"));
+            new OptionsForm().ShowDialog();
+            UI.Done();
+            UI.Settings.Reload();
+            Assert.AreEqual("", UI.Settings["TextEditorPath"]);
+            Assert.AreEqual("\"$file\"", UI.Settings["EmulatorArgs"]);
+
+            UI.Then("SetupForm", f => f.Close());
+            Program.Main(new string[0]);
+            UI.Done();
+        }
+    }
+}
