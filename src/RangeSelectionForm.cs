@@ -81,6 +81,8 @@ namespace Visual_CCS
 				map.SetPixel(pixel % MapWidth, pixel / MapWidth, free ? Color.White : Color.SteelBlue);
 			}
 			mapBox.Image = map;
+			// Keeps one map pixel to one screen pixel, however the form was scaled for its font.
+			mapBox.ClientSize = map.Size;
 			UpdateFields();
 		}
 

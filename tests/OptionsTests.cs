@@ -1,3 +1,6 @@
+using System;
+using System.Configuration;
+using System.IO;
 using System.Windows.Forms;
 using NUnit.Framework;
 
@@ -46,6 +49,21 @@ namespace Visual_CCS.Tests
             UI.Settings["TextEditorPath"] = "changed in memory";
             UI.Settings.Reload();
             Assert.AreEqual("/opt/kept", UI.Settings["TextEditorPath"]);
+        }
+
+        [Test]
+        public void SettingsSavedInOneRunAreReadInTheNext()
+        {
+            string saved = Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData);
+            foreach (string file in Directory.GetFiles(saved, "user.config", SearchOption.AllDirectories))
+                if (File.ReadAllText(file).Contains("Visual_CCS.Properties.Settings"))
+                    File.Delete(file);
+            ApplicationSettingsBase first = UI.NewSettings();
+            first["Setup"] = false;
+            first.Save();
+            ApplicationSettingsBase next = UI.NewSettings();
+            Assert.IsFalse((bool)next["Setup"]);
+            Assert.AreEqual("\"$file\"", next["TextEditorArgs"]);
         }
 
         [Test]

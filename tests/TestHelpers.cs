@@ -124,13 +124,22 @@ namespace Visual_CCS.Tests
             };
         }
 
+        static Type SettingsType
+        {
+            get { return typeof(Program).Assembly.GetType("Visual_CCS.Properties.Settings"); }
+        }
+
         public static ApplicationSettingsBase Settings
         {
-            get
-            {
-                Type type = typeof(Program).Assembly.GetType("Visual_CCS.Properties.Settings");
-                return (ApplicationSettingsBase)type.GetProperty("Default").GetValue(null, null);
-            }
+            get { return (ApplicationSettingsBase)SettingsType.GetProperty("Default").GetValue(null, null); }
+        }
+
+        /// <summary>
+        /// The settings as a new run of the program sees them.
+        /// </summary>
+        public static ApplicationSettingsBase NewSettings()
+        {
+            return (ApplicationSettingsBase)Activator.CreateInstance(SettingsType, true);
         }
 
         /// <summary>
