@@ -20,14 +20,14 @@ namespace Visual_CCS
 		private int reshowDelay;
 		private int autopopDelay;
 		private bool isBalloon;
-		private bool isActive;
+		private bool isActive = true;
 		private bool showAlways;
 
 		Dictionary<Control, ToolTip> tooltips = new Dictionary<Control, System.Windows.Forms.ToolTip>();
 
 		/// <summary>
-		/// Creates the ToolTip the first time a control is seen; even the getters add an entry, so
-		/// the dictionary only grows.
+		/// Creates the ToolTip, with the shared settings, the first time a control is seen; even the
+		/// getters add an entry, so the dictionary only grows.
 		/// </summary>
 		private ToolTip EnsureToolTip(Control control)
 		{
@@ -35,6 +35,7 @@ namespace Visual_CCS
 			{
 				ToolTip ttip = new ToolTip();
 				tooltips[control] = ttip;
+				Update();
 			}
 
 			return tooltips[control];
@@ -87,8 +88,8 @@ namespace Visual_CCS
 		}
 
 		/// <summary>
-		/// Pushes the shared settings to every existing ToolTip. A ToolTip created afterwards keeps
-		/// the ToolTip defaults until another setter runs.
+		/// Pushes the shared settings to every existing ToolTip; EnsureToolTip runs it for each new
+		/// one too.
 		/// </summary>
 		void Update()
 		{

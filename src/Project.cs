@@ -393,11 +393,11 @@ namespace Visual_CCS
         {
             try
             {
-                Stream iStream = File.Open(filename, FileMode.Create);
-                XmlSerializer xSer = new XmlSerializer(this.GetType());
-                xSer.Serialize(iStream, this);
-
-                iStream.Close();
+                using (Stream iStream = File.Open(filename, FileMode.Create))
+                {
+                    XmlSerializer xSer = new XmlSerializer(this.GetType());
+                    xSer.Serialize(iStream, this);
+                }
                 modified = false;
             }
             catch (Exception e)
@@ -416,26 +416,27 @@ namespace Visual_CCS
             Project result = null;
             try
             {
-                Stream iStream = File.Open(filename, FileMode.Open);
-                XmlSerializer xDez = new XmlSerializer(typeof(Project));
-                Project resultEx = xDez.Deserialize(iStream) as Project;
-
-                // Version 100 files lack NoReset and the build steps, so they are given defaults
-                // and stamped with the current version.
-                if (resultEx.Version != VERSION)
+                using (Stream iStream = File.OpenRead(filename))
                 {
-                    if (resultEx.Version == 100)
+                    XmlSerializer xDez = new XmlSerializer(typeof(Project));
+                    Project resultEx = xDez.Deserialize(iStream) as Project;
+
+                    // Version 100 files lack NoReset and the build steps, so they are given defaults
+                    // and stamped with the current version.
+                    if (resultEx.Version != VERSION)
                     {
-                        resultEx.NoReset = false;
-                        resultEx.PreBuildStep = "";
-                        resultEx.PostBuildStep = "";
-                        resultEx.Version = VERSION;
+                        if (resultEx.Version == 100)
+                        {
+                            resultEx.NoReset = false;
+                            resultEx.PreBuildStep = "";
+                            resultEx.PostBuildStep = "";
+                            resultEx.Version = VERSION;
+                        }
+                        else
+                            throw new Exception("Project has unrecognized version '" + resultEx.Version + "'; expected version 100 or 110.");
                     }
-                    else
-                        throw new Exception("Project has unrecognized version '" + resultEx.Version + "'; expected version 100 or 110.");
+                    result = resultEx;
                 }
-                iStream.Close();
-                result = resultEx;
                 // Deserialization runs the setters, which set modified; a just-loaded project must
                 // start clean. The field is reachable here because this is a member of Project.
                 result.modified = false;

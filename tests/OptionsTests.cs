@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Configuration;
 using System.IO;
 using System.Windows.Forms;
@@ -33,6 +34,24 @@ namespace Visual_CCS.Tests
             UI.Done();
             Assert.AreEqual("/usr/bin/editor", UI.Settings["TextEditorPath"]);
             Assert.IsTrue((bool)UI.Settings["ShowToolTips"]);
+        }
+
+        [Test]
+        public void TipsTakeTheSharedSettingsWheneverTheyAreMade()
+        {
+            // The Reset button's tip is made after the designer sets the shared settings.
+            OptionsForm form = new OptionsForm();
+            ToolTip reset = UI.Get<Dictionary<Control, ToolTip>>(UI.Get<PKToolTip>(form, "ToolTips"), "tooltips")[UI.Get<Button>(form, "ResetButton")];
+            Assert.IsTrue(reset.IsBalloon);
+            Assert.AreEqual(250, reset.InitialDelay);
+            form.Dispose();
+
+            // Active is never set here, so the tips stay active as a ToolTip's do.
+            PKToolTip tips = new PKToolTip();
+            Button button = new Button();
+            tips.SetToolTip(button, "Tip");
+            tips.IsBalloon = true;
+            Assert.IsTrue(UI.Get<Dictionary<Control, ToolTip>>(tips, "tooltips")[button].Active);
         }
 
         [Test]

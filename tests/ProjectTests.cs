@@ -40,6 +40,10 @@ namespace Visual_CCS.Tests
             Project loaded = Project.FromFile(path);
             Assert.IsFalse(loaded.Modified);
             Assert.IsTrue(loaded.NoReset);
+
+            // A project that another program holds open for reading still loads.
+            using (new FileStream(path, FileMode.Open, FileAccess.Read, FileShare.Read))
+                Assert.IsTrue(Project.FromFile(path).NoReset);
         }
 
         [Test]
