@@ -150,17 +150,21 @@ namespace Visual_CCS
 	        else
 	        {
 	            RangeButton.Enabled = false;
-	            // With an empty file field the warning stays hidden, since nothing has been
+	            // With an empty file field the warning is hidden, since nothing has been
 	            // entered yet.
 	            if (this.txtOutputFile.Text.Length > 0)
 	            {
 	                WarningLabel.Visible = true;
 	            }
+	            else
+	            {
+	                WarningLabel.Visible = false;
+	            }
 	        }
 
-	        // OK requires both a project name and a file that opened; the designer starts it
-	        // disabled too.
-	        if (this.txtProjectName.Text != "" && this.romloadable)
+	        // OK requires both a project name that leaves a file name and a file that opened; the
+	        // designer starts it disabled too.
+	        if (!string.IsNullOrEmpty(this.name) && this.romloadable)
 	        {
 	            OK.Enabled = true;
 	        }
@@ -209,6 +213,7 @@ namespace Visual_CCS
 			    this.romfile = dialog.FileName;
 			    this.UpdateRomFile();
 			}
+			dialog.Dispose();
 		}
 
         /// <summary>
