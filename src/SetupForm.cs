@@ -148,9 +148,9 @@ namespace Visual_CCS
 				Close();
 			else
 			{
+				SetupAssociations();
 				Visual_CCS.Properties.Settings.Default.Setup = true;
 				Visual_CCS.Properties.Settings.Default.Save();
-				SetupAssociations();
 				// Close only hides this form; the options dialog that follows is still shown
 				// modally.
 				Close();
