@@ -22,7 +22,7 @@ namespace Visual_CCS
             this.Browse = new System.Windows.Forms.Button();
             this.label1 = new System.Windows.Forms.Label();
             this.groupBox1 = new System.Windows.Forms.GroupBox();
-            this.radioCopySometimes = new System.Windows.Forms.RadioButton();
+            this.radioUseRelative = new System.Windows.Forms.RadioButton();
             this.radioAbsolute = new System.Windows.Forms.RadioButton();
             this.radioCopyAlways = new System.Windows.Forms.RadioButton();
             this.Cancel = new System.Windows.Forms.Button();
@@ -66,7 +66,7 @@ namespace Visual_CCS
             // 
             // groupBox1
             // 
-            this.groupBox1.Controls.Add(this.radioCopySometimes);
+            this.groupBox1.Controls.Add(this.radioUseRelative);
             this.groupBox1.Controls.Add(this.radioAbsolute);
             this.groupBox1.Controls.Add(this.radioCopyAlways);
             this.groupBox1.Location = new System.Drawing.Point(12, 43);
@@ -78,20 +78,20 @@ namespace Visual_CCS
             this.pkToolTips.SetToolTip(this.groupBox1, "");
             this.pkToolTips.SetToolTipIcon(this.groupBox1, System.Windows.Forms.ToolTipIcon.None);
             // 
-            // radioCopySometimes
+            // radioUseRelative
             // 
-            this.radioCopySometimes.AutoSize = true;
-            this.radioCopySometimes.Checked = true;
-            this.radioCopySometimes.Location = new System.Drawing.Point(22, 21);
-            this.radioCopySometimes.Name = "radioCopySometimes";
-            this.radioCopySometimes.Size = new System.Drawing.Size(420, 17);
-            this.radioCopySometimes.TabIndex = 0;
-            this.radioCopySometimes.TabStop = true;
-            this.radioCopySometimes.Text = "Use relative path if this file is somewhere under the project directory  (recommended)";
-            this.pkToolTips.SetToolTip(this.radioCopySometimes, resources.GetString("radioCopySometimes.ToolTip"));
-            this.pkToolTips.SetToolTipIcon(this.radioCopySometimes, System.Windows.Forms.ToolTipIcon.Info);
-            this.pkToolTips.SetToolTipTitle(this.radioCopySometimes, "Use Relative Path");
-            this.radioCopySometimes.UseVisualStyleBackColor = true;
+            this.radioUseRelative.AutoSize = true;
+            this.radioUseRelative.Checked = true;
+            this.radioUseRelative.Location = new System.Drawing.Point(22, 21);
+            this.radioUseRelative.Name = "radioUseRelative";
+            this.radioUseRelative.Size = new System.Drawing.Size(420, 17);
+            this.radioUseRelative.TabIndex = 0;
+            this.radioUseRelative.TabStop = true;
+            this.radioUseRelative.Text = "Use relative path if this file is somewhere under the project directory  (recommended)";
+            this.pkToolTips.SetToolTip(this.radioUseRelative, resources.GetString("radioUseRelative.ToolTip"));
+            this.pkToolTips.SetToolTipIcon(this.radioUseRelative, System.Windows.Forms.ToolTipIcon.Info);
+            this.pkToolTips.SetToolTipTitle(this.radioUseRelative, "Use Relative Path");
+            this.radioUseRelative.UseVisualStyleBackColor = true;
             // 
             // radioAbsolute
             // 
@@ -190,7 +190,7 @@ namespace Visual_CCS
         private System.Windows.Forms.Button Browse;
         private System.Windows.Forms.Label label1;
         private System.Windows.Forms.GroupBox groupBox1;
-        private System.Windows.Forms.RadioButton radioCopySometimes;
+        private System.Windows.Forms.RadioButton radioUseRelative;
         private System.Windows.Forms.RadioButton radioCopyAlways;
         private System.Windows.Forms.RadioButton radioAbsolute;
         private System.Windows.Forms.Button Cancel;

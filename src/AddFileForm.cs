@@ -22,9 +22,7 @@ namespace Visual_CCS
         public ImportAction ImportAction
         {
             get {
-                // This button's label reads "use relative path", so it maps to UseRelative despite
-                // its name.
-                if (radioCopySometimes.Checked)
+                if (radioUseRelative.Checked)
                     return ImportAction.UseRelative;
                 else if(radioCopyAlways.Checked)
                     return ImportAction.CopyAlways;

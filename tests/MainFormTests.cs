@@ -133,8 +133,8 @@ namespace Visual_CCS.Tests
             foreach (string file in new[] { "b.ccs", "c.ccs", "e.ccs" })
                 File.WriteAllText(Path.Combine(outside, file), "");
 
-            AddFile(Path.Combine(dir, "sub/a.ccs"), "radioCopySometimes");
-            AddFile(Path.Combine(outside, "c.ccs"), "radioCopySometimes");
+            AddFile(Path.Combine(dir, "sub/a.ccs"), "radioUseRelative");
+            AddFile(Path.Combine(outside, "c.ccs"), "radioUseRelative");
             AddFile(Path.Combine(outside, "b.ccs"), "radioCopyAlways");
             AddFile(Path.Combine(dir, "d.ccs"), "radioCopyAlways");
             AddFile(Path.Combine(outside, "e.ccs"), "radioAbsolute");
