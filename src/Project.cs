@@ -419,26 +419,25 @@ namespace Visual_CCS
                 using (Stream iStream = File.OpenRead(filename))
                 {
                     XmlSerializer xDez = new XmlSerializer(typeof(Project));
-                    Project resultEx = xDez.Deserialize(iStream) as Project;
+                    result = xDez.Deserialize(iStream) as Project;
 
                     // Version 100 files lack NoReset and the build steps, so they are given defaults
                     // and stamped with the current version.
-                    if (resultEx.Version != VERSION)
+                    if (result.Version != VERSION)
                     {
-                        if (resultEx.Version == 100)
+                        if (result.Version == 100)
                         {
-                            resultEx.NoReset = false;
-                            resultEx.PreBuildStep = "";
-                            resultEx.PostBuildStep = "";
-                            resultEx.Version = VERSION;
+                            result.NoReset = false;
+                            result.PreBuildStep = "";
+                            result.PostBuildStep = "";
+                            result.Version = VERSION;
                         }
                         else
-                            throw new Exception("Project has unrecognized version '" + resultEx.Version + "'; expected version 100 or 110.");
+                            throw new Exception("Project has unrecognized version '" + result.Version + "'; expected version 100 or 110.");
                     }
-                    result = resultEx;
                 }
                 // Deserialization runs the setters, which set modified; a just-loaded project must
-                // start clean. The field is reachable here because this is a member of Project.
+                // start clean.
                 result.modified = false;
             }
             catch (Exception e)
