@@ -205,8 +205,8 @@ namespace Visual_CCS
 			    new OpenFileDialog();
 			dialog.Filter = "SNES ROM files (*.smc)|*.smc|All files (*.*)|*.*";
 
-			DialogResult ddr = dialog.ShowDialog();
-			if (ddr == DialogResult.OK)
+			DialogResult result = dialog.ShowDialog();
+			if (result == DialogResult.OK)
 			{
 			    // Setting the file text in UpdateForm raises txtOutputFile_TextChanged, which runs
 			    // UpdateRomFile a second time for the same file.

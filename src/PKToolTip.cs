@@ -33,8 +33,7 @@ namespace Visual_CCS
 		{
 			if (!tooltips.ContainsKey(control))
 			{
-				ToolTip ttip = new ToolTip();
-				tooltips[control] = ttip;
+				tooltips[control] = new ToolTip();
 				Update();
 			}
 

@@ -64,8 +64,8 @@ namespace Visual_CCS
 		/// </summary>
 		private void OnLoad(object sender, EventArgs e)
 		{
-			string t = FileAssociations.FindTextpadPath();
-			if (string.IsNullOrEmpty(t))
+			string path = FileAssociations.FindTextpadPath();
+			if (string.IsNullOrEmpty(path))
 			{
 				statusLabel.Text = "TextPad is NOT installed.";
 				statusLabel.ForeColor = Color.Red;
